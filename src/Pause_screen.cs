@@ -34,7 +34,7 @@ public partial class Pause_screen : MonoBehaviour
             }
             if(GUI.Button(new Rect(Screen.width/2-Screen.width*0.1f,Screen.height/2,Screen.width/5,(Screen.width/10)),Restart))
             {
-                Application.LoadLevel("1");
+                Application.LoadLevel("Game_KOW");
                 // The time scale is restored here because the pause set it to 0.
                 Time.timeScale=1;
             }

@@ -91,6 +91,7 @@ public class JobTests
 
     [Theory]
     [InlineData(300, "MainScreen_Start", 0)]
+    [InlineData(500, "Game_KOW", 1)]
     public void ThePausePopupLoadsALevel(float x, string level, float timeScale)
     {
         Time.timeScale = 0; GUI.click = (x, 450);
