@@ -25,12 +25,14 @@ public partial class Pause_screen : MonoBehaviour
         if(gamepause)
         {
             GUI.DrawTexture(new Rect(Screen.width*0.1f, Screen.height*0.5f-(Screen.width*0.4f)*0.6f, Screen.width*0.8f, (Screen.width*0.8f)*0.6f), gamepause_popup);
-            // Sound is muted on every frame the pause popup is shown. Line 119 restores it once
-            // the game is neither paused nor over.
+            // Sound is muted on every frame the pause popup is shown. The block below restores it
+            // once the game is neither paused nor over, and Menu restores it on leaving.
             AudioListener.volume = 0;
             if(GUI.Button(new Rect(Screen.width/2-Screen.width*0.3f,Screen.height/2,Screen.width/5,(Screen.width/10)),menu))
             {
                 Application.LoadLevel("MainScreen_Start");
+                // The menu has no pause screen, so the time scale and sound are restored here.
+                Time.timeScale=1; AudioListener.volume = 1;
             }
             if(GUI.Button(new Rect(Screen.width/2-Screen.width*0.1f,Screen.height/2,Screen.width/5,(Screen.width/10)),Restart))
             {

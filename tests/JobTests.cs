@@ -90,13 +90,13 @@ public class JobTests
     }
 
     [Theory]
-    [InlineData(300, "MainScreen_Start", 0)]
-    [InlineData(500, "Game_KOW", 1)]
-    public void ThePausePopupLoadsALevel(float x, string level, float timeScale)
+    [InlineData(300, "MainScreen_Start", 1)]
+    [InlineData(500, "Game_KOW", 0)]
+    public void ThePausePopupLoadsALevel(float x, string level, float volume)
     {
         Time.timeScale = 0; GUI.click = (x, 450);
         new Pause_screen { gamepause = true }.OnGUI();
-        Assert.Equal((level, timeScale), (Application.loadedLevelName, Time.timeScale));
+        Assert.Equal((level, 1f, volume), (Application.loadedLevelName, Time.timeScale, AudioListener.volume));
     }
 
     [Theory]
