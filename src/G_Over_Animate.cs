@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class G_Over_Animate : MonoBehaviour
 {
-    public G_Over_Animate() {
-    }
     public void Start() {
         // The spin animation starts once when the object starts and is not changed anywhere in
         // this class.

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public partial class G_Over_Script : MonoBehaviour
 {
-    public G_Over_Script() {
-    }
     public void Start() {
     }
     public void Update() {

@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public partial class Jump_Button : MonoBehaviour
 {
-    public Jump_Button() {
-    }
     public void Start() {
     }
     public void Update() {

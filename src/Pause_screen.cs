@@ -3,8 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public partial class Pause_screen : MonoBehaviour
 {
-    public Pause_screen() {
-    }
     public void Start() {
         Handheld.StopActivityIndicator();
     }

@@ -4,8 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class Start_Animate : MonoBehaviour
 {
-    public Start_Animate() {
-    }
     public IEnumerator Start() {
         for (;;)
         {
