@@ -10,6 +10,4 @@ public class G_Over_Animate : MonoBehaviour
     }
     public void Update() {
     }
-    public void Main() {
-    }
 }

@@ -22,6 +22,4 @@ public partial class G_Over_Script : MonoBehaviour
             Application.LoadLevel("Game_KOW"); Time.timeScale = 1; 
         }
     }
-    public void Main() {
-    }
 }

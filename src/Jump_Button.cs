@@ -22,6 +22,4 @@ public partial class Jump_Button : MonoBehaviour
         if(Time.time>mytime)
         animation.CrossFade("horseRun");
     }
-    public void Main() {
-    }
 }

@@ -56,6 +56,4 @@ public partial class Pause_screen : MonoBehaviour
                 }
         }
     }
-    public void Main() {
-    }
 }

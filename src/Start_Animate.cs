@@ -19,6 +19,4 @@ public class Start_Animate : MonoBehaviour
     }
     public void Update() {
     }
-    public void Main() {
-    }
 }
